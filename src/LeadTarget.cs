@@ -1,0 +1,9 @@
+/*
+ * One target to collect leads from, an entry of AppSession.Targets.
+ */
+namespace Obsalin
+{
+    public class LeadTarget
+    {
+    }
+}
