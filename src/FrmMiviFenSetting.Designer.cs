@@ -206,6 +206,7 @@ namespace Obsalin
 
             this.ClientSize = new Size(480, 400);
             this.Controls.Add(this.Tab1);
+            // in front of the OK/Cancel bar, so it is docked last and fills the room above the bar
             this.Tab1.BringToFront();
             this.Name = "FrmMiviFenSetting";
             this.Load += new System.EventHandler(this.FrmInstagramSetting_Load);
