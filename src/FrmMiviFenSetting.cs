@@ -102,7 +102,7 @@ namespace Obsalin
                     IntervalDetailMin.Text = "30";
                 if (IntervalDetailMax.Text == "")
                     IntervalDetailMax.Text = "60";
-                if (StringHelper.Right(FilterUrls.Text, 1) == "),*")
+                if (StringHelper.Right(FilterUrls.Text, 1) == ",")
                     FilterUrls.Text = StringHelper.Left(FilterUrls.Text, FilterUrls.Text.Length - 1);
 
                 index = 3;
@@ -116,7 +116,7 @@ namespace Obsalin
                 Session.Cfg.IntervalDetailMin = Convert.ToInt32(IntervalDetailMin.Text);
                 Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
                 Session.Cfg.FilterUrls = this.FilterUrls.Text;
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
             }
             catch (Exception ex)
             {
@@ -166,7 +166,7 @@ namespace Obsalin
             this.LblOptions.Text = t.Options;
             this.IsSaveOnlyHasPhone.Text = t.IsSaveOnlyHasPhone;
             this.LblInterval.Text = t.Interval;
-            this.LblIntervalList.Text = t.GetDetail;
+            this.LblIntervalList.Text = t.GetList;
             this.LblIntervalNextPage.Text = t.NextPage;
             this.LblIntervalDetail.Text = t.GetDetail;
             this.LblSecond1.Text = t.Seconds;

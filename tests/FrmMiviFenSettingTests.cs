@@ -53,6 +53,7 @@ namespace Tests
                 Assert.Equal("90", Read(form, "IntervalDetailMax"));
                 Assert.Equal("(tel,+91)", Find<ComboBox>(form, "PhoneFormat").SelectedItem);
                 Assert.Equal(BaseConfig<CT>.Current.Options, form.Text);
+                Assert.Equal(BaseConfig<CT>.Current.GetList, Read(form, "LblIntervalList"));
                 Assert.Equal(BaseConfig<CT>.Current.NextPage, Read(form, "LblIntervalNextPage"));
                 Assert.Equal(BaseConfig<CT>.Current.ResetDefault, Read(form, "BtnReset"));
             }
@@ -66,7 +67,7 @@ namespace Tests
             {
                 Type(form, "Username", "bob");
                 Type(form, "Password", "secret");
-                Type(form, "FilterUrls", "a.com");
+                Type(form, "FilterUrls", "a.com,b.com,");
                 foreach (string name in new[] { "IntervalListMin", "IntervalListMax", "IntervalNextPageMin", "IntervalNextPageMax", "IntervalDetailMin", "IntervalDetailMax" })
                     Type(form, name, "");
                 Click(form, "btnOK");
@@ -74,7 +75,8 @@ namespace Tests
 
             AppSettings cfg = session.Cfg;
             Assert.Equal("bob", cfg.Username);
-            Assert.Equal("a.com", cfg.FilterUrls);
+            Assert.Equal("a.com,b.com", cfg.FilterUrls);
+            Assert.Equal(DateTimeKind.Utc, session.LastUpdate.Kind);
             Assert.Equal(new[] { 10, 60, 5, 15, 30, 60 }, new[] { cfg.IntervalListMin, cfg.IntervalListMax, cfg.IntervalNextPageMin, cfg.IntervalNextPageMax, cfg.IntervalDetailMin, cfg.IntervalDetailMax });
             Assert.False(string.IsNullOrEmpty(cfg.Password));
             Assert.NotEqual("secret", cfg.Password);
