@@ -209,7 +209,7 @@ namespace Obsalin
             // in front of the OK/Cancel bar, so it is docked last and fills the room above the bar
             this.Tab1.BringToFront();
             this.Name = "FrmMiviFenSetting";
-            this.Load += new System.EventHandler(this.FrmInstagramSetting_Load);
+            this.Load += new System.EventHandler(this.FrmMiviFenSetting_Load);
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
         }
     }
