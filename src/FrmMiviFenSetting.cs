@@ -184,30 +184,27 @@ namespace Obsalin
                 Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
                 if (!string.IsNullOrEmpty(PhoneFormat.Text) && !string.IsNullOrEmpty(FilterPhoneInitial.Text))
                 {
-                    var url = PhoneFormat.Text;
-                    var leftWords = "tel,+";
-                    var rightWords = ")";
-                    var foldStr = StringHelper.GetBetween(url, leftWords, rightWords);
+                    var prefix = StringHelper.GetBetween(PhoneFormat.Text, "tel,+", ")");
 
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        var orgs = FilterPhoneInitial.Text.Split(new char[] { '\r' }, StringSplitOptions.RemoveEmptyEntries);
-                        var temps = new List<string>();
-                        foreach (var org in orgs)
+                        var initials = FilterPhoneInitial.Text.Split(new char[] { '\r' }, StringSplitOptions.RemoveEmptyEntries);
+                        var filters = new List<string>();
+                        foreach (var initial in initials)
                         {
-                            temps.Add(foldStr + org.Replace("\r", "") + ")");
+                            filters.Add(prefix + initial.Replace("\r", "") + ")");
                         }
-                        result = string.Join(",", temps);
+                        result = string.Join(",", filters);
                     }
                 }
 
             }
             catch (Exception ex)
             {
-                App.Debug($"" + ex.Message, "");
+                App.Debug(ex.Message, "");
             }
 
-            FilterPhoneInitialInfo.Text = $"{result}:" + Sunny.UI.BaseConfig<CT>.Current.PhoneInitial;
+            FilterPhoneInitialInfo.Text = $"{result}:" + BaseConfig<CT>.Current.PhoneInitial;
         }
 
         protected override void Dispose(bool disposing)
